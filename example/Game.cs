@@ -12,7 +12,7 @@ using UnityEngine.UI;
 public static class Game
 {
     static readonly string[] levels = { "Tutorial_Level", "Level_01", "Level_02", "Level_03" };
-    static readonly Dictionary<string, Action> buttons = new();
+    static readonly Dictionary<string, (Action click, GameObject[] on)> buttons = new();
     static readonly Dictionary<string, Collider2D> zones = new();
     static readonly HashSet<Collider2D> inside = new();
     static readonly Queue<Collider2D> trash = new();
@@ -68,11 +68,11 @@ public static class Game
             case "touch" when trash.Count > 0:
                 submarine.SendMessage("OnTriggerEnter2D", trash.Dequeue());
                 break;
-            case "click" when buttons.ContainsKey(arg):
-                buttons[arg]();
+            case "click" when buttons.TryGetValue(arg, out var button) && button.on.All(o => o.activeSelf):
+                button.click();
                 break;
             default:
-                return "unknown command or button: " + line;
+                return "no such command, or button shown: " + line;
         }
         string sounds = string.Concat(sources.Where(s => s.isPlaying).Select(s => " " + s.clip.name));
         Array.ForEach(sources, s => s.Stop());
@@ -185,17 +185,8 @@ public static class Game
         }
     }
 
-    // a button that can be clicked while the objects it stands on show
-    static void Button(string name, Action click, params GameObject[] on)
-    {
-        buttons[name] = () =>
-        {
-            if (on.All(o => o.activeSelf))
-            {
-                click();
-            }
-        };
-    }
+    // a button, shown while the objects it stands on show
+    static void Button(string name, Action click, params GameObject[] on) => buttons[name] = (click, on);
 
     static Collider2D Zone(string name, string tag) => new GameObject(name) { tag = tag }.AddComponent<Collider2D>();
 }
