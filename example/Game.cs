@@ -133,7 +133,7 @@ public static class Game
                 Button(level, () => { sound.Button(); buttonScript.MoveToScene(level); });
             }
         }
-        else if (amount > 1)
+        else if (levels.Contains(scene))
         {
             submarine = new GameObject("submarine_PNG2");
             Valmebex_Submarine_Movement movement = submarine.AddComponent<Valmebex_Submarine_Movement>();
