@@ -3,14 +3,14 @@ using UnityEngine;
 public class Kyslik_Generator : MonoBehaviour
 {
 
-    private GameObject oxygen_text;
+    private GameObject oxygen_bar;
     private OxygenTimer casovac_script;
 
     // Start is called before the first frame update
     void Start()
     {
-        oxygen_text = GameObject.Find("Oxygen bar");
-        casovac_script = oxygen_text.GetComponent<OxygenTimer>();
+        oxygen_bar = GameObject.Find("Oxygen bar");
+        casovac_script = oxygen_bar.GetComponent<OxygenTimer>();
 
     }
 
